@@ -474,10 +474,10 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             {
                 // The reg subfolder is created first. Registry export failure is only reported,
                 // and the file copy still proceeds.
-                Directory.CreateDirectory(Path.Combine(backupPath, backupName + "\\reg"));
-                BackupRegistry("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows Home Server\\Transport\\Clients", backupPath + "\\" + backupName + "\\reg\\BDBB_ClientRegistry.xml");
+                Directory.CreateDirectory(Path.Combine(backupPath, backupName, "reg"));
+                BackupRegistry("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows Home Server\\Transport\\Clients", Path.Combine(backupPath, backupName, "reg", "BDBB_ClientRegistry.xml"));
                 // Back up whs.reg as well, though we don't need it
-                File.Copy(@"D:\folders\{378AE094-F4CA-4D9B-BDA5-649D6F738276}\whs.reg", backupPath + "\\" + backupName + "\\reg\\whs.reg", true);
+                File.Copy(@"D:\folders\{378AE094-F4CA-4D9B-BDA5-649D6F738276}\whs.reg", Path.Combine(backupPath, backupName, "reg", "whs.reg"), true);
             }
             catch(Exception ex)
             {
@@ -513,7 +513,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                     // 25, 50 and 75, and 100 is set only after the loop ends. With no files the
                     // loop never runs, so this division is never reached with a zero count.
                     int percent = (100*filei)/numFiles;
-                    File.Copy(file, backupPath + "\\" + backupName + "\\" + Path.GetFileName(file), true);
+                    File.Copy(file, Path.Combine(backupPath, backupName, Path.GetFileName(file)), true);
                     UpdateProgress("Backup", percent);
                     filei++;
                 }
@@ -606,7 +606,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                     {
                         try
                         {
-                            RestoreRegistry(Path.Combine(t.Path, backupname + "\\reg\\BDBB_ClientRegistry.xml"));
+                            RestoreRegistry(Path.Combine(t.Path, backupname, "reg", "BDBB_ClientRegistry.xml"));
                         }
                         catch (Exception ex)
                         {
@@ -672,7 +672,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                             // so with 5 files the steps are 0, 20, 40, 60, 80, and 100 is set
                             // after the loop.
                             int percent = (100 * filei) / numFiles;
-                            File.Copy(Path.Combine(t.Path + "\\" + backupname, Path.GetFileName(file)), Path.Combine(m_WHSBackupFolder, Path.GetFileName(file)), true);
+                            File.Copy(Path.Combine(t.Path, backupname, Path.GetFileName(file)), Path.Combine(m_WHSBackupFolder, Path.GetFileName(file)), true);
                             UpdateProgress("Restore", percent);
                             filei++;
                         }
