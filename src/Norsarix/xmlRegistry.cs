@@ -136,7 +136,8 @@ namespace Norsarix
                 foreach (string str in (string[])data)
                 {
                     xmlElement item = new xmlElement("string");
-                    item.setText(str);
+                    // Mono's registry can hand an empty string of a multi-string back as null.
+                    item.setText(str ?? "");
                     item.write(writer, 0, true, true);
                 }
                 element.writeClosingTag(writer, -1, true, true);

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB;
+using Microsoft.Win32;
+using Xunit;
+
+namespace HomeServerConsoleTab.WHSBDBB.Tests
+{
+    public class BackupTests
+    {
+        const string Share = "\\\\nas\\share";
+
+        static string Target(params string[] parts)
+        {
+            return Path.Combine(new[] { Share, "BDBB" }.Concat(parts).ToArray());
+        }
+
+        static void AddClient(string name)
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Server.ClientsKey + "\\" + name))
+            {
+                key.SetValue("Name", name + " <&>");
+            }
+        }
+
+        [Fact]
+        public void BackupCopiesTheDatabaseAndTheClientRegistry()
+        {
+            using (Server server = new Server())
+            {
+                AddClient("laptop");
+                server.Start();
+                server.EnterTestMode();
+                server.AddShare(Share);
+                server.Backup(Share, "b1");
+
+                Assert.Equal("test database a", File.ReadAllText(Target("b1", "a.dat")));
+                Assert.Equal("test database b", File.ReadAllText(Target("b1", "b.dat")));
+                Assert.Contains("<key name=\"laptop\">", File.ReadAllText(Target("b1", "reg", "BDBB_ClientRegistry.xml")));
+                Assert.Equal("REGEDIT4", File.ReadAllText(Target("b1", "reg", "whs.reg")));
+                Assert.Contains(server.Rows(), r => r.StartsWith(Share + "        ") && r.Contains("|b1|"));
+            }
+        }
+
+        [Fact]
+        public void CancelBeforeTheCopyLeavesNoBackup()
+        {
+            using (Server server = new Server())
+            {
+                server.Start();
+                server.EnterTestMode();
+                server.AddShare(Share);
+                server.Answer<ConfirmBackup>(f =>
+                {
+                    // The dialog runs on the backup's own thread, so the tab stays clickable; Mono
+                    // disables it all the same, hence the click goes to the button's OnClick.
+                    server.Tab.Invoke(new Action(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Server.Field<Button>(server.Tab, "CancelButton"), new object[] { EventArgs.Empty })));
+                    Server.ChooseTarget(f, Share);
+                    Server.Field<TextBox>(f, "BackupNameTextbox").Text = "b1";
+                    Server.Click(f, "ConfirmBackupButton");
+                });
+                Server.Click(server.Tab, "BackupButton");
+                server.WaitFor(() => server.Progress == "Operation canceled" && Server.Field<Button>(server.Tab, "BackupButton").Enabled);
+
+                Assert.False(Directory.Exists(Target("b1")));
+            }
+        }
+
+        [Fact]
+        public void RestorePutsBackTheDatabaseAndTheClientRegistry()
+        {
+            using (Server server = new Server())
+            {
+                AddClient("laptop");
+                server.Start();
+                server.EnterTestMode();
+                server.AddShare(Share);
+                server.Backup(Share, "b1");
+                File.WriteAllText(Path.Combine(Server.TestFolder, "a.dat"), "changed");
+                File.Delete(Path.Combine(Server.TestFolder, "b.dat"));
+                File.WriteAllText(Path.Combine(Server.TestFolder, "c.dat"), "new");
+                Registry.LocalMachine.DeleteSubKeyTree(Server.ClientsKey);
+
+                server.Select("b1");
+                server.Answer<ConfirmRestore>(f => Server.Click(f, "ConfirmRestoreButton"));
+                server.Answer<ConfirmRegistryRestore>(f => Server.Click(f, "ConfirmRegistryRestoreButton"));
+                Server.Click(server.Tab, "RestoreButton");
+                server.WaitFor(() => server.Progress == "Restore Complete");
+
+                Assert.Equal(new[] { "a.dat", "b.dat" }, Directory.GetFiles(Server.TestFolder).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal("test database a", File.ReadAllText(Path.Combine(Server.TestFolder, "a.dat")));
+                Assert.Equal("laptop <&>", Registry.LocalMachine.OpenSubKey(Server.ClientsKey + "\\laptop").GetValue("Name"));
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesTheBackup()
+        {
+            using (Server server = new Server())
+            {
+                Directory.CreateDirectory(Target("old"));
+                File.WriteAllText(Target("old", "a.dat"), "old");
+                server.Start();
+                server.AddShare(Share);
+                server.Select("old");
+                server.Answer<ConfirmDelete>(f => Server.Click(f, "ConfirmDeleteButton"));
+                Server.Click(server.Tab, "DeleteButton");
+                server.WaitFor(() => server.Progress == "Delete complete.");
+
+                Assert.False(Directory.Exists(Target("old")));
+            }
+        }
+
+        [Fact]
+        public void ConfirmBackupRefusesABadNameOrTooLittleSpace()
+        {
+            using (Server server = new Server())
+            {
+                Directory.CreateDirectory(Target("old"));
+                List<BackupTarget> targets = new List<BackupTarget> { new BackupTarget(Share, Target(), Share, 0L, "network") };
+                foreach (string name in new[] { "", "old" })
+                {
+                    ConfirmBackup f = new ConfirmBackup(targets, 1, "");
+                    f.Show();
+                    Server.Field<TextBox>(f, "BackupNameTextbox").Text = name;
+                    Server.Click(f, "ConfirmBackupButton");
+                    Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                    f.Dispose();
+                }
+                ConfirmBackup big = new ConfirmBackup(targets, long.MaxValue, Share);
+                big.Show();
+                Server.Click(big, "ConfirmBackupButton");
+                Assert.NotEqual(DialogResult.OK, big.DialogResult);
+
+                Assert.Equal(new[] { "Please enter a name for the backup.", "A backup named old already exists on " + Share + ".", "There is not enough free space on " + Share + " for this backup." }, server.Messages);
+            }
+        }
+
+        [Fact]
+        public void TestDirNeedsTheBDBBShare()
+        {
+            using (Server server = new Server())
+            {
+                Directory.Delete(Server.TestFolder, true);
+                server.Start();
+                server.EnterTestMode();
+
+                Assert.False(Server.Field<CheckBox>(server.Tab, "UseTestDirCheckBox").Checked);
+                Assert.Equal(new[] { "You must first create a share named BDBB in order to use this option." }, server.Messages);
+            }
+        }
+    }
+}
