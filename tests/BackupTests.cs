@@ -27,16 +27,21 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
             }
         }
 
+        static void BackUpB1(Server server)
+        {
+            AddClient("laptop");
+            server.Start();
+            server.EnterTestMode();
+            server.AddShare(Share);
+            server.Backup(Share, "b1");
+        }
+
         [Fact]
         public void BackupCopiesTheDatabaseAndTheClientRegistry()
         {
             using (Server server = new Server())
             {
-                AddClient("laptop");
-                server.Start();
-                server.EnterTestMode();
-                server.AddShare(Share);
-                server.Backup(Share, "b1");
+                BackUpB1(server);
 
                 Assert.Equal("test database a", File.ReadAllText(Target("b1", "a.dat")));
                 Assert.Equal("test database b", File.ReadAllText(Target("b1", "b.dat")));
@@ -75,11 +80,7 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
         {
             using (Server server = new Server())
             {
-                AddClient("laptop");
-                server.Start();
-                server.EnterTestMode();
-                server.AddShare(Share);
-                server.Backup(Share, "b1");
+                BackUpB1(server);
                 File.WriteAllText(Path.Combine(Server.TestFolder, "a.dat"), "changed");
                 File.Delete(Path.Combine(Server.TestFolder, "b.dat"));
                 File.WriteAllText(Path.Combine(Server.TestFolder, "c.dat"), "new");
@@ -87,12 +88,20 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
 
                 server.Select("b1");
                 server.Answer<ConfirmRestore>(f => Server.Click(f, "ConfirmRestoreButton"));
-                server.Answer<ConfirmRegistryRestore>(f => Server.Click(f, "ConfirmRegistryRestoreButton"));
-                Server.Click(server.Tab, "RestoreButton");
-                server.WaitFor(() => server.Progress == "Restore Complete");
+                server.Answer<ConfirmRegistryRestore>(f =>
+                {
+                    Server.ClickLink(f);
+                    Server.Click(f, "ConfirmRegistryRestoreButton");
+                });
+                string output = Server.Output(() =>
+                {
+                    Server.Click(server.Tab, "RestoreButton");
+                    server.WaitFor(() => server.Progress == "Restore Complete");
+                });
 
                 Assert.Equal(new[] { "a.dat", "b.dat" }, Directory.GetFiles(Server.TestFolder).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Equal("test database a", File.ReadAllText(Path.Combine(Server.TestFolder, "a.dat")));
+                Assert.Contains("Open http://www.serverwiki.example/wiki/index.php/WHS_BDBB", output);
                 Assert.Equal("laptop <&>", Registry.LocalMachine.OpenSubKey(Server.ClientsKey + "\\laptop").GetValue("Name"));
             }
         }

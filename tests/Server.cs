@@ -85,6 +85,23 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
         }
 
+        /// <summary>What the start program prints (OpenUrl) while the action runs.</summary>
+        public static string Output(Action action)
+        {
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
+        }
+
         public string Progress
         {
             get { return Field<Label>(Tab, "ProgressLabel").Text; }

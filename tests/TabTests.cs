@@ -22,26 +22,16 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
                 Assert.Same(server.Tab, server.Tab.TabControl);
                 Assert.Equal("WHS BDBB", server.Window.Text);
 
-                StringWriter output = new StringWriter();
-                TextWriter console = Console.Out;
-                Console.SetOut(output);
-                try
+                server.Answer<Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB.Help>(f =>
                 {
-                    server.Answer<Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB.Help>(f =>
-                    {
-                        Server.ClickLink(f);
-                        Server.Click(f, "CloseHelpButton");
-                    });
-                    Server.Click(server.Window, "HelpSettingsButton");
-                }
-                finally
-                {
-                    Console.SetOut(console);
-                }
-                Assert.Contains("http://www.serverwiki.example/wiki/index.php/WHS_BDBB", output.ToString());
+                    Server.ClickLink(f);
+                    Server.Click(f, "CloseHelpButton");
+                });
+                string output = Server.Output(() => Server.Click(server.Window, "HelpSettingsButton"));
+                Assert.Contains("Open http://www.serverwiki.example/wiki/index.php/WHS_BDBB", output);
             }
         }
-    
+
         [Fact]
         public void TheListShowsEachTargetWithItsBackups()
         {
