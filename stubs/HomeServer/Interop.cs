@@ -1,7 +1,7 @@
 // Stand-in for the server's SDK interop (the server is not to be had). Application folders are
 // real folders named as the server names its own, D:\folders\{GUID}, which on this machine is one
 // folder of that name in the working directory, each with its registry key
-// HKEY_LOCAL_MACHINE\Software\Microsoft\Windows Home Server\Storage Manager\Folders\<guid>\attributes.
+// ...\Storage Manager\Folders\<guid>\attributes under HKEY_LOCAL_MACHINE (FoldersKey).
 // Disks are a device: they are read from the plain settings file disks.txt in the working
 // directory, one disk a line (device path, WHSDiskStatus name, size in bytes); no file means no
 // disks. Volumes come from DriveInfo.

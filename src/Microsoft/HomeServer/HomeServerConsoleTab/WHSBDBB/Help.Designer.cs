@@ -35,7 +35,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             this.CloseHelpButton.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.CloseHelpButton.IsHovered = false;
             this.CloseHelpButton.IsPressed = false;
-            this.CloseHelpButton.Location = new System.Drawing.Point(113, 232);
+            this.CloseHelpButton.Location = new System.Drawing.Point(113, 272);
             this.CloseHelpButton.Margins = 0;
             this.CloseHelpButton.MaximumSize = new System.Drawing.Size(360, 21);
             this.CloseHelpButton.MinimumSize = new System.Drawing.Size(72, 21);
@@ -65,7 +65,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             this.HelpTextLabel.ForeColor = System.Drawing.Color.FromArgb(17, 42, 74);
             this.HelpTextLabel.Location = new System.Drawing.Point(12, 31);
             this.HelpTextLabel.Name = "HelpTextLabel";
-            this.HelpTextLabel.Size = new System.Drawing.Size(274, 172);
+            this.HelpTextLabel.Size = new System.Drawing.Size(274, 210);
             this.HelpTextLabel.TabIndex = 3;
             this.HelpTextLabel.Text = "Backup copies the WHS backup database, with the Client Registry keys, to a backu" +
     "p target.\r\n\r\nRestore replaces the WHS backup database with the selected backup, a" +
@@ -81,7 +81,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             // 
             this.linkLabel1.AutoSize = true;
             this.linkLabel1.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-            this.linkLabel1.Location = new System.Drawing.Point(12, 210);
+            this.linkLabel1.Location = new System.Drawing.Point(12, 248);
             this.linkLabel1.Name = "linkLabel1";
             this.linkLabel1.Size = new System.Drawing.Size(130, 13);
             this.linkLabel1.TabIndex = 1;
@@ -97,7 +97,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.CancelButton = this.CloseHelpButton;
-            this.ClientSize = new System.Drawing.Size(298, 262);
+            this.ClientSize = new System.Drawing.Size(298, 324);
             this.ControlBox = false;
             this.Controls.Add(this.linkLabel1);
             this.Controls.Add(this.HelpTextLabel);
