@@ -1,3 +1,4 @@
+// Stand-in for the console's settings window: its layout.
 namespace HomeServerConsole
 {
     partial class SettingsWindow
