@@ -452,6 +452,9 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             // this one is being confirmed.
             ConfirmBackup f = new ConfirmBackup(m_backupTargets, backupSize, size);
             DialogResult res = f.ShowDialog();
+            // Disposed at once: under Mono a dialog left to the finalizer after a message box was
+            // shown over it brings the program down. Its public fields can still be read.
+            f.Dispose();
             if (res != DialogResult.OK)
             {
                 ProgressLabel.Text = "Backup canceled.";
@@ -977,6 +980,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
         {
             AddNetworkTarget f = new AddNetworkTarget();
             DialogResult res = f.ShowDialog();
+            f.Dispose();
             if (res != DialogResult.OK)
             {
                 return;
