@@ -38,6 +38,8 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
         static Server()
         {
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "whsbdbb-test-registry"));
+            // No X input context per window: the tab's worker thread makes windows while the test thread reads X events.
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
         }
 
         public Server(params string[] disks)
@@ -170,7 +172,9 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
 
         public void Select(string backupName)
         {
-            Field<ListView>(Tab, "BackupsListView").Items.Cast<ListViewItem>().First(i => i.Text == backupName).Selected = true;
+            ListView list = Field<ListView>(Tab, "BackupsListView");
+            WaitFor(() => { Repaint(); return list.Items.Cast<ListViewItem>().Any(i => i.Text == backupName); });
+            list.Items.Cast<ListViewItem>().First(i => i.Text == backupName).Selected = true;
         }
 
         /// <summary>Backs up to the share, the other targets being this machine's own drives.</summary>
