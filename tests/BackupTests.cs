@@ -48,11 +48,12 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
                 Assert.Contains("<key name=\"laptop\">", File.ReadAllText(Target("b1", "reg", "BDBB_ClientRegistry.xml")));
                 Assert.Equal("REGEDIT4", File.ReadAllText(Target("b1", "reg", "whs.reg")));
                 Assert.Contains(server.Rows(), r => r.StartsWith(Share + "        ") && r.Contains("|b1|"));
+                Assert.Equal(0, server.ChangesOffThread);
             }
         }
 
         [Fact]
-        public void CancelBeforeTheCopyLeavesNoBackup()
+        public void CancelLeavesNoBackupAndEndsWithItsRun()
         {
             using (Server server = new Server())
             {
@@ -72,6 +73,16 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
                 server.WaitFor(() => server.Progress == "Operation canceled" && Server.Field<Button>(server.Tab, "BackupButton").Enabled);
 
                 Assert.False(Directory.Exists(Target("b1")));
+
+                // Cancel as the last file ends: b1 completes, and the next backup is not canceled.
+                Label progress = Server.Field<Label>(server.Tab, "ProgressLabel");
+                EventHandler cancel = (s, e) => { if (progress.Text == "Backup 100% Complete") Server.Click(server.Tab, "CancelButton"); };
+                progress.TextChanged += cancel;
+                server.Backup(Share, "b1");
+                progress.TextChanged -= cancel;
+                server.Backup(Share, "b2");
+                Assert.True(File.Exists(Target("b2", "a.dat")));
+                Assert.Equal(0, server.ChangesOffThread);
             }
         }
 
@@ -103,6 +114,19 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
                 Assert.Equal("test database a", File.ReadAllText(Path.Combine(Server.TestFolder, "a.dat")));
                 Assert.Contains("Open http://www.serverwiki.example/wiki/index.php/WHS_BDBB", output);
                 Assert.Equal("laptop <&>", Registry.LocalMachine.OpenSubKey(Server.ClientsKey + "\\laptop").GetValue("Name"));
+                Assert.Equal(0, server.ChangesOffThread);
+
+                // A backup file held open by another program: the restore says it failed.
+                using (File.Open(Target("b1", "b.dat"), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    server.Select("b1");
+                    server.Answer<ConfirmRestore>(f => Server.Click(f, "ConfirmRestoreButton"));
+                    server.Answer<ConfirmRegistryRestore>(f => Server.Click(f, "CancelRegistryRestoreButton"));
+                    Server.Click(server.Tab, "RestoreButton");
+                    server.WaitFor(() => server.Progress == "Restore failed." || server.Progress == "Restore Complete");
+                }
+                Assert.Equal("Restore failed.", server.Progress);
+                Assert.Equal(new[] { "Error restoring files, the restore is incomplete." }, server.Messages);
             }
         }
 
@@ -121,6 +145,7 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
                 server.WaitFor(() => server.Progress == "Delete complete.");
 
                 Assert.False(Directory.Exists(Target("old")));
+                Assert.Equal(0, server.ChangesOffThread);
             }
         }
 

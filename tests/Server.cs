@@ -27,6 +27,8 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
 
         public readonly string Root = Path.Combine(Path.GetTempPath(), "whsbdbb-" + Guid.NewGuid().ToString("N"));
         public readonly List<string> Messages = new List<string>();
+        /// <summary>Changes of the progress label's text and of the Backup button made off the tab's thread.</summary>
+        public int ChangesOffThread;
         public SettingsWindow Window;
         public HomeServerSettingsExtender Tab;
 
@@ -67,6 +69,8 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
             Window = new SettingsWindow();
             Tab = new HomeServerSettingsExtender(390, 410, Window);
             Window.AddTab(Tab);
+            Field<Control>(Tab, "ProgressLabel").TextChanged += (s, e) => ChangesOffThread += Tab.InvokeRequired ? 1 : 0;
+            Field<Control>(Tab, "BackupButton").EnabledChanged += (s, e) => ChangesOffThread += Tab.InvokeRequired ? 1 : 0;
             Window.Show();
             Repaint();
         }

@@ -112,7 +112,9 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                 // Blocks the dialog's UI thread until net use exits; exit code 0 is the only
                 // result treated as a successful sign-in.
                 authproc.WaitForExit();
-                if (authproc.ExitCode == 0)
+                int exitCode = authproc.ExitCode;
+                authproc.Dispose();
+                if (exitCode == 0)
                 {
                     return true;
                 }

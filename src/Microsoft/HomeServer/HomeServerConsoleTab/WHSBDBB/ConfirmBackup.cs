@@ -21,9 +21,9 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             foreach (BackupTarget target in targets)
             {
                 this.BackupTargetComboBox.Items.Add(target.VolumeLabel + "        " + (target.FreeSpace / 1048576 / 1024) + " GB free");
-                // The selected row's group header holds the target's label; as in DoRestore, the
-                // last target that matches is preselected.
-                if (selectedTarget.Contains(target.VolumeLabel))
+                // The selected row's group header starts with the target's label; as in DoRestore,
+                // the target whose label and spaces start it is preselected.
+                if (selectedTarget.StartsWith(target.VolumeLabel + "        "))
                 {
                     this.BackupTargetComboBox.SelectedIndex = this.BackupTargetComboBox.Items.Count - 1;
                 }

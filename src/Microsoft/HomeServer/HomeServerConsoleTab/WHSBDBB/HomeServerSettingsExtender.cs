@@ -396,6 +396,8 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             }
             m_log.WriteEntry("BDBB backup begin.", EventLogEntryType.Information);
             m_backupRunning = true;
+            // A cancel that came after the last file of the previous run is dropped here.
+            m_cancelThread = false;
             t = new Thread(new ThreadStart(DoBackup));
             ProgressBar.Value = 0;
             ProgressBar.Visible = true;
@@ -418,13 +420,19 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                 Norsarix.xmlWriter writer = new Norsarix.xmlWriter();
                 Norsarix.xmlRegistry registryExporter = new Norsarix.xmlRegistry();
                 writer.open(fileDestination);
-                Norsarix.xmlElement root = new Norsarix.xmlElement("registry");
-                // The root element opens at tab level 1 and closes at -1, so the exported keys
-                // nest inside one registry element.
-                root.write(writer, 1/*tabLevel*/, true/*writeName*/, true/*allowWrite*/);
-                registryExporter.saveAsXml(writer, false/*justSubKeys*/, registrySource, "");
-                root.writeClosingTag(writer, -1/*tabLevel*/, true/*writeName*/, true/*allowWrite*/);
-                writer.close();
+                try
+                {
+                    Norsarix.xmlElement root = new Norsarix.xmlElement("registry");
+                    // The root element opens at tab level 1 and closes at -1, so the exported keys
+                    // nest inside one registry element.
+                    root.write(writer, 1/*tabLevel*/, true/*writeName*/, true/*allowWrite*/);
+                    registryExporter.saveAsXml(writer, false/*justSubKeys*/, registrySource, "");
+                    root.writeClosingTag(writer, -1/*tabLevel*/, true/*writeName*/, true/*allowWrite*/);
+                }
+                finally
+                {
+                    writer.close();
+                }
             }
         }
 
@@ -438,16 +446,22 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
         private void DoBackup()
         {
             string size = "";
-            // grab the size of the backup if we're backing up an existing backup
-            if (BackupsListView.SelectedItems.Count == 1)
+            RunOnTabThread(delegate
             {
-                size = BackupsListView.SelectedItems[0].Group.Header;
-            }
+                // grab the size of the backup if we're backing up an existing backup
+                if (BackupsListView.SelectedItems.Count == 1)
+                {
+                    size = BackupsListView.SelectedItems[0].Group.Header;
+                }
+            });
             backupSize = GetWHSBackupDirSize();
-            BackupButton.Enabled = false;
-            RestoreButton.Enabled = false;
-            DeleteButton.Enabled = false;
-            AddNetworkButton.Enabled = false;
+            RunOnTabThread(delegate
+            {
+                BackupButton.Enabled = false;
+                RestoreButton.Enabled = false;
+                DeleteButton.Enabled = false;
+                AddNetworkButton.Enabled = false;
+            });
             // The buttons are disabled before the dialog, so no second operation can start while
             // this one is being confirmed.
             ConfirmBackup f = new ConfirmBackup(m_backupTargets, backupSize, size);
@@ -457,7 +471,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             f.Dispose();
             if (res != DialogResult.OK)
             {
-                ProgressLabel.Text = "Backup canceled.";
+                RunOnTabThread(delegate { ProgressLabel.Text = "Backup canceled."; });
                 DoCancel();
                 BackupEnd();
                 return;
@@ -469,7 +483,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             {
                 MessageBox.Show("Error stopping services, canceling backup!");
                 BackupEnd();
-                ProgressLabel.Text = "Backup canceled.";
+                RunOnTabThread(delegate { ProgressLabel.Text = "Backup canceled."; });
                 return;
             }
             UpdateProgress("Backup", 0);
@@ -527,12 +541,12 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                 MessageBox.Show("Error backing up files, canceling backup.");
                 m_log.WriteEntry(ex.ToString(), EventLogEntryType.Error);
                 DoCancel();
-                ProgressLabel.Text = "Backup canceled.";
+                RunOnTabThread(delegate { ProgressLabel.Text = "Backup canceled."; });
                 BackupEnd();
                 return;
             }
             BackupEnd();
-            ProgressLabel.Text = "Backup Complete";
+            RunOnTabThread(delegate { ProgressLabel.Text = "Backup Complete"; });
         }
 
         /// <summary>
@@ -542,34 +556,47 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
         private void BackupEnd()
         {
             m_log.WriteEntry("BDBB backup complete.", EventLogEntryType.Information);
-            CancelButton.Visible = false;
-            ProgressBar.Visible = false;
+            RunOnTabThread(delegate
+            {
+                CancelButton.Visible = false;
+                ProgressBar.Visible = false;
+            });
             StartServices();
-            BackupButton.Enabled = true;
-            RestoreButton.Enabled = true;
-            DeleteButton.Enabled = true;
-            AddNetworkButton.Enabled = true;
-            m_backupRunning = false;
-            BackupsGroupBox.Invalidate();
+            RunOnTabThread(delegate
+            {
+                BackupButton.Enabled = true;
+                RestoreButton.Enabled = true;
+                DeleteButton.Enabled = true;
+                AddNetworkButton.Enabled = true;
+                m_backupRunning = false;
+                BackupsGroupBox.Invalidate();
+            });
         }
 
         private void DoRestore()
         {
-            BackupButton.Enabled = false;
-            RestoreButton.Enabled = false;
-            DeleteButton.Enabled = false;
-            AddNetworkButton.Enabled = false;
+            RunOnTabThread(delegate
+            {
+                BackupButton.Enabled = false;
+                RestoreButton.Enabled = false;
+                DeleteButton.Enabled = false;
+                AddNetworkButton.Enabled = false;
+            });
             BackupTarget t = new BackupTarget();
-            int selindex = BackupsListView.SelectedIndices[0];
-            string backupname = BackupsListView.SelectedItems[0].SubItems[0].Text;
-            string targetname = BackupsListView.SelectedItems[0].Group.Header;
+            string backupname = "";
+            string targetname = "";
+            RunOnTabThread(delegate
+            {
+                int selindex = BackupsListView.SelectedIndices[0];
+                backupname = BackupsListView.SelectedItems[0].SubItems[0].Text;
+                targetname = BackupsListView.SelectedItems[0].Group.Header;
+            });
             bool restoreRegistry = false;
             foreach (BackupTarget target in m_backupTargets)
             {
-                // The group header is the volume label followed by the free-space text, so targets
-                // are matched with Contains rather than equality. When several labels match, the
-                // last matching target is used.
-                if (targetname.Contains(target.VolumeLabel))
+                // The group header is the volume label followed by the free-space text, so a target
+                // matches when the header starts with its label and the spaces that follow it.
+                if (targetname.StartsWith(target.VolumeLabel + "        "))
                 {
                     t = target;
                 }
@@ -582,7 +609,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                     DialogResult r = res.ShowDialog();
                     if (r != DialogResult.OK)
                     {
-                        ProgressLabel.Text = "Restore canceled.";
+                        RunOnTabThread(delegate { ProgressLabel.Text = "Restore canceled."; });
                         RestoreEnd();
                         return;
                     }
@@ -599,7 +626,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                     {
                         MessageBox.Show("Error stopping services, canceling Restore!");
                         RestoreEnd();
-                        ProgressLabel.Text = "Restore canceled.";
+                        RunOnTabThread(delegate { ProgressLabel.Text = "Restore canceled."; });
                         return;
                     }
                     UpdateProgress("Restore", 0);
@@ -616,7 +643,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                             MessageBox.Show("Error restoring client registry information, canceling Restore.");
                             m_log.WriteEntry(ex.ToString(), EventLogEntryType.Error);
                             RestoreEnd();
-                            ProgressLabel.Text = "Restore canceled.";
+                            RunOnTabThread(delegate { ProgressLabel.Text = "Restore canceled."; });
                             return;
                         }
                     }
@@ -637,7 +664,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                         MessageBox.Show("Failed to delete current WHS backup, aborting Restore.");
                         m_log.WriteEntry(ex.ToString(), EventLogEntryType.Error);
                         RestoreEnd();
-                        ProgressLabel.Text = "Restore canceled.";
+                        RunOnTabThread(delegate { ProgressLabel.Text = "Restore canceled."; });
                         return;
                     }
                     
@@ -668,7 +695,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                                 }
                                 DoCancel();
                                 RestoreEnd();
-                                ProgressLabel.Text = "Restore canceled.";
+                                RunOnTabThread(delegate { ProgressLabel.Text = "Restore canceled."; });
                                 return;
                             }
                             // Same scheme as the backup: the percentage is taken before each copy,
@@ -684,10 +711,14 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
 
                     catch(Exception ex)
                     {
+                        MessageBox.Show("Error restoring files, the restore is incomplete.");
                         m_log.WriteEntry(ex.ToString(), EventLogEntryType.Error);
+                        RestoreEnd();
+                        RunOnTabThread(delegate { ProgressLabel.Text = "Restore failed."; });
+                        return;
                     }
                     RestoreEnd();
-                    ProgressLabel.Text = "Restore Complete";
+                    RunOnTabThread(delegate { ProgressLabel.Text = "Restore Complete"; });
                     return;
                 }
             }
@@ -695,20 +726,26 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
         private void RestoreEnd()
         {
             m_log.WriteEntry("BDBB restore complete.", EventLogEntryType.Information);
-            CancelButton.Visible = false;
-            ProgressBar.Visible = false;
+            RunOnTabThread(delegate
+            {
+                CancelButton.Visible = false;
+                ProgressBar.Visible = false;
+            });
             StartServices();
-            BackupButton.Enabled = true;
-            RestoreButton.Enabled = true;
-            DeleteButton.Enabled = true;
-            AddNetworkButton.Enabled = true;
-            m_backupRunning = false;
-            BackupsGroupBox.Invalidate();
+            RunOnTabThread(delegate
+            {
+                BackupButton.Enabled = true;
+                RestoreButton.Enabled = true;
+                DeleteButton.Enabled = true;
+                AddNetworkButton.Enabled = true;
+                m_backupRunning = false;
+                BackupsGroupBox.Invalidate();
+            });
         }
 
         private void DoCancel()
         {
-            ProgressLabel.Text = "Operation canceled";
+            RunOnTabThread(delegate { ProgressLabel.Text = "Operation canceled"; });
             // Clearing the flag here lets the next backup or restore start without seeing an old
             // cancel request; every cancel path calls this.
             m_cancelThread = false;
@@ -716,8 +753,28 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
 
         private void UpdateProgress(string type, int percent)
         {
-            ProgressBar.Value = percent;
-            ProgressLabel.Text = type + " " + percent + "% Complete";
+            RunOnTabThread(delegate
+            {
+                ProgressBar.Value = percent;
+                ProgressLabel.Text = type + " " + percent + "% Complete";
+            });
+        }
+
+        /// <summary>
+        /// The worker threads read and change the tab's controls through this, on the thread that
+        /// owns them. Once the console has closed the tab that thread no longer takes them, so
+        /// they run where they are and the work still ends.
+        /// </summary>
+        private void RunOnTabThread(MethodInvoker action)
+        {
+            if (IsHandleCreated)
+            {
+                Invoke(action);
+            }
+            else
+            {
+                action();
+            }
         }
 
         private void BackupsGroupBox_Paint(object sender, PaintEventArgs e)
@@ -804,9 +861,9 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             string targetname = BackupsListView.SelectedItems[0].Group.Header;
             foreach (BackupTarget target in m_backupTargets)
             {
-                // Here every target whose label is contained in the header is searched, and the
-                // first backup with a matching name is the one deleted.
-                if (targetname.Contains(target.VolumeLabel))
+                // As in DoRestore, a target matches when the header starts with its label and the
+                // spaces that follow it.
+                if (targetname.StartsWith(target.VolumeLabel + "        "))
                 {
                     foreach(Backup backup in target.GetBackups())
                     {
@@ -853,25 +910,33 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             Thread.Sleep(1000);
             try
             {
-                FileSystemWatcher w = new FileSystemWatcher(m_deletePath);
-                w.WaitForChanged(WatcherChangeTypes.Deleted);
-                ProgressLabel.Text = "Delete complete.";
+                using (FileSystemWatcher w = new FileSystemWatcher(m_deletePath))
+                {
+                    // A delete that has failed deletes nothing more, so the wait has a limit.
+                    w.WaitForChanged(WatcherChangeTypes.Deleted, 1000);
+                }
+                // This runs on the UI thread once the delete there has returned, so it sees what
+                // the delete left.
+                RunOnTabThread(delegate { ProgressLabel.Text = Directory.Exists(m_deletePath) ? "Delete failed." : "Delete complete."; });
             }
             catch(ArgumentException)
             {
-                ProgressLabel.Text = "Delete complete.";
+                RunOnTabThread(delegate { ProgressLabel.Text = "Delete complete."; });
             }
             catch(Exception ex)
             {
                 MessageBox.Show(ex.ToString());
-                ProgressLabel.Text = "Delete failed.";
+                RunOnTabThread(delegate { ProgressLabel.Text = "Delete failed."; });
             }
-            BackupButton.Enabled = true;
-            RestoreButton.Enabled = true;
-            DeleteButton.Enabled = true;
-            AddNetworkButton.Enabled = true;
-            m_backupRunning = false;
-            BackupsGroupBox.Invalidate();
+            RunOnTabThread(delegate
+            {
+                BackupButton.Enabled = true;
+                RestoreButton.Enabled = true;
+                DeleteButton.Enabled = true;
+                AddNetworkButton.Enabled = true;
+                m_backupRunning = false;
+                BackupsGroupBox.Invalidate();
+            });
         }
 
         private void DeleteAppFolderButton_Click(object sender, EventArgs e)
@@ -905,6 +970,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             CancelButton.Enabled = true;
             CancelButton.Visible = true;
             m_backupRunning = true;
+            m_cancelThread = false;
             t.Start();
             do { } while (!t.IsAlive);
         }
