@@ -762,12 +762,13 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
 
         /// <summary>
         /// The worker threads read and change the tab's controls through this, on the thread that
-        /// owns them. Once the console has closed the tab that thread no longer takes them, so
-        /// they run where they are and the work still ends.
+        /// owns them, by way of the console's window. Once the console has closed the window that
+        /// thread no longer takes them, so they run where they are and the work still ends.
         /// </summary>
         private void RunOnTabThread(MethodInvoker action)
         {
-            if (IsHandleCreated)
+            Control window = TopLevelControl;
+            if (window != null && window.IsHandleCreated)
             {
                 Invoke(action);
             }
