@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -146,6 +147,33 @@ namespace HomeServerConsoleTab.WHSBDBB.Tests
 
                 Assert.False(Directory.Exists(Target("old")));
                 Assert.Equal(0, server.ChangesOffThread);
+
+                // A backup with a file that cannot be deleted: the tab says so and gives the buttons back.
+                Directory.CreateDirectory(Target("kept"));
+                File.WriteAllText(Target("kept", "a.dat"), "kept");
+                Chattr("+i", Target("kept", "a.dat"));
+                try
+                {
+                    server.Select("kept");
+                    server.Answer<ConfirmDelete>(f => Server.Click(f, "ConfirmDeleteButton"));
+                    Server.Click(server.Tab, "DeleteButton");
+                    server.WaitFor(() => server.Progress == "Delete failed." && Server.Field<Button>(server.Tab, "BackupButton").Enabled);
+                }
+                finally
+                {
+                    Chattr("-i", Target("kept", "a.dat"));
+                }
+                Assert.True(File.Exists(Target("kept", "a.dat")));
+            }
+        }
+
+        /// <summary>Sets or clears the immutable flag, which even root cannot delete past.</summary>
+        static void Chattr(string flag, string path)
+        {
+            using (Process chattr = Process.Start(new ProcessStartInfo("chattr", flag + " '" + Path.GetFullPath(path) + "'") { UseShellExecute = false }))
+            {
+                chattr.WaitForExit();
+                Assert.Equal(0, chattr.ExitCode);
             }
         }
 
