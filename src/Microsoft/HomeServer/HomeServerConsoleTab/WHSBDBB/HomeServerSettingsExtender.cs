@@ -35,7 +35,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
         private bool m_testModeEnabled;
         public List<BackupTarget> m_backupTargets;
         public List<BackupTarget> m_networkBackupTargets;
-        private Thread t;
+        private Thread m_workerThread;
         const string m_serviceName = "WHS BDBB";
         const string m_appFolderName = "WHS BDBB";
         String m_noBackupFoundMessage = "No backups found";
@@ -398,17 +398,17 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             m_backupRunning = true;
             // A cancel that came after the last file of the previous run is dropped here.
             m_cancelThread = false;
-            t = new Thread(new ThreadStart(DoBackup));
+            m_workerThread = new Thread(new ThreadStart(DoBackup));
             ProgressBar.Value = 0;
             ProgressBar.Visible = true;
             ProgressLabel.Text = "Beginning backup...";
             ProgressLabel.Visible = true;
             CancelButton.Enabled = true;
             CancelButton.Visible = true;
-            t.Start();
+            m_workerThread.Start();
             // Spins until the worker thread has actually started before returning to the message
             // loop.
-            do{}while (!t.IsAlive);
+            do{}while (!m_workerThread.IsAlive);
         }
 
         private void BackupRegistry(string registrySource, string fileDestination)
@@ -884,11 +884,11 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                             AddNetworkButton.Enabled = false;
                             // The watcher thread starts first, and the recursive delete then runs
                             // on this thread.
-                            t = new Thread(new ThreadStart(DoDelete));
+                            m_workerThread = new Thread(new ThreadStart(DoDelete));
                             ProgressLabel.Text = "Deleting backup...";
                             ProgressLabel.Visible = true;
-                            t.Start();
-                            do { } while (!t.IsAlive);
+                            m_workerThread.Start();
+                            do { } while (!m_workerThread.IsAlive);
                             try
                             {
                                 Directory.Delete(m_deletePath, true);
@@ -963,7 +963,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
         private void RestoreButton_Click(object sender, EventArgs e)
         {
             m_log.WriteEntry("BDBB restore begin.", EventLogEntryType.Information);
-            t = new Thread(new ThreadStart(DoRestore));
+            m_workerThread = new Thread(new ThreadStart(DoRestore));
             ProgressBar.Value = 0;
             ProgressBar.Visible = true;
             ProgressLabel.Text = "Beginning restore...";
@@ -972,8 +972,8 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             CancelButton.Visible = true;
             m_backupRunning = true;
             m_cancelThread = false;
-            t.Start();
-            do { } while (!t.IsAlive);
+            m_workerThread.Start();
+            do { } while (!m_workerThread.IsAlive);
         }
 
         private void BackupsListView_SelectedIndexChanged(object sender, EventArgs e)
