@@ -164,7 +164,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
 				    {
 				    	// If one backup throws while reading its date or size, the loop stops and
 				    	// only the backups before it stay listed.
-				    	this.Backups.Add(new Backup(backup.Name.ToString(), Path));
+				    	this.Backups.Add(new Backup(backup.Name, Path));
 				    }
 				}
 			}

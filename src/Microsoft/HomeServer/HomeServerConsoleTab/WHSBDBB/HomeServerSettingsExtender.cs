@@ -354,9 +354,7 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
 
         private long GetWHSBackupDirSize()
         {
-            DirectoryInfo d = new DirectoryInfo(m_WHSBackupFolder);
-            long diSize = DirSize(d);
-            return diSize;
+            return DirSize(new DirectoryInfo(m_WHSBackupFolder));
         }
 
 
@@ -587,7 +585,6 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             string targetname = "";
             RunOnTabThread(delegate
             {
-                int selindex = BackupsListView.SelectedIndices[0];
                 backupname = BackupsListView.SelectedItems[0].SubItems[0].Text;
                 targetname = BackupsListView.SelectedItems[0].Group.Header;
             });
@@ -857,7 +854,6 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
 
         private void DeleteButton_Click(object sender, EventArgs e)
         {
-            int selindex =  BackupsListView.SelectedIndices[0];
             string backupname = BackupsListView.SelectedItems[0].SubItems[0].Text;
             string targetname = BackupsListView.SelectedItems[0].Group.Header;
             foreach (BackupTarget target in m_backupTargets)
