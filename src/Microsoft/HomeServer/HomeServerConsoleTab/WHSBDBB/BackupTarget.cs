@@ -115,11 +115,11 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
 				{} // We don't really seem to care if this fails, since it get checked later anyways.
 				
 				// Get free space.
-				long n = 0;
-				long n2 = 0;
-				long n3 = 0;
-				if (Win32.GetDiskFreeSpaceEx (Path, out n, out n2, out n3)) 
-					FreeSpace = n;
+				long freeBytesForUser = 0;
+				long totalBytes = 0;
+				long freeBytes = 0;
+				if (Win32.GetDiskFreeSpaceEx (Path, out freeBytesForUser, out totalBytes, out freeBytes)) 
+					FreeSpace = freeBytesForUser;
 				else 
 					FreeSpace = 0;
 			}

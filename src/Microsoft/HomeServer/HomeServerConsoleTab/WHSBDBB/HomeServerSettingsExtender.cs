@@ -437,8 +437,8 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
         private void RestoreRegistry(string fileSource)
         {
             Norsarix.xmlReader reader = new Norsarix.xmlReader();
-            Norsarix.xmlRegistry registryExporter = new Norsarix.xmlRegistry();
-            registryExporter.loadAsXml(reader, fileSource);
+            Norsarix.xmlRegistry registryImporter = new Norsarix.xmlRegistry();
+            registryImporter.loadAsXml(reader, fileSource);
         }
 
         private void DoBackup()
@@ -602,9 +602,9 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
             {
                 if (backup.Name == backupname)
                 {
-                    ConfirmRestore res = new ConfirmRestore(backupname, t.VolumeLabel);
-                    DialogResult r = res.ShowDialog();
-                    if (r != DialogResult.OK)
+                    ConfirmRestore f = new ConfirmRestore(backupname, t.VolumeLabel);
+                    DialogResult res = f.ShowDialog();
+                    if (res != DialogResult.OK)
                     {
                         RunOnTabThread(delegate { ProgressLabel.Text = "Restore canceled."; });
                         RestoreEnd();
@@ -612,9 +612,9 @@ namespace Microsoft.HomeServer.HomeServerConsoleTab.WHSBDBB
                     }
                     // The registry restore is optional and is asked separately, after the restore
                     // itself has been confirmed.
-                    ConfirmRegistryRestore resreg = new ConfirmRegistryRestore(services);
-                    DialogResult rreg = resreg.ShowDialog();
-                    if (rreg == DialogResult.OK)
+                    ConfirmRegistryRestore fReg = new ConfirmRegistryRestore(services);
+                    DialogResult resReg = fReg.ShowDialog();
+                    if (resReg == DialogResult.OK)
                     {
                         restoreRegistry = true;
                     }
